@@ -79,9 +79,9 @@ public class Playbutton : MonoBehaviour {
 					ShowOptions showOptions = new ShowOptions();
 					showOptions.pause = true;
 					showOptions.resultCallback = delegate(ShowResult result) {
-						// Finished and skipped results both reload LoadingScene; only a result
-						// named Fail does not.
-						if (result.ToString()!="Fail")
+						// Finished and skipped results both reload LoadingScene; a failed ad
+						// does not.
+						if (result != ShowResult.Failed)
 						{
 							Application.LoadLevel ("LoadingScene");
 							

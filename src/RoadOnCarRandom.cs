@@ -35,7 +35,7 @@ public class RoadOnCarRandom : MonoBehaviour {
 				                               transform.position.z),car2.transform.rotation);
 				else if(select == 3)
 					Instantiate(van,new Vector3(15f,transform.position.y -0.23f,
-				                                  transform.position.z),car2.transform.rotation);
+				                                  transform.position.z),van.transform.rotation);
 			}
 		}
 	}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class CameraMovement : MonoBehaviour {
+	public static float moveCount = 0;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class HeroCollission : MonoBehaviour {
+	public static int gameOverCount = 0;
+}
