@@ -223,30 +223,31 @@ public class GameTests
 		Assert.Equal(30, Application.targetFrameRate);
 	}
 
-	// A click on a point of the menu, drawn tilted 14 degrees about the play button's top centre.
-	static void ClickMenu(float x, float y)
+	// A click on the menu at (dx, dy) from the play button's top centre, the pivot that the menu
+	// is drawn tilted 14 degrees about.
+	static void ClickMenu(float dx, float dy)
 	{
-		float px = Screen.width / 2, py = Screen.height * 0.65f, cos = (float)System.Math.Cos(14 * System.Math.PI / 180), sin = (float)System.Math.Sin(14 * System.Math.PI / 180);
-		Host.Click(px + cos * (x - px) - sin * (y - py), py + sin * (x - px) + cos * (y - py));
+		float cos = (float)System.Math.Cos(14 * System.Math.PI / 180), sin = (float)System.Math.Sin(14 * System.Math.PI / 180);
+		Host.Click(Screen.width / 2 + cos * dx - sin * dy, Screen.height * 0.65f + sin * dx + cos * dy);
 	}
 
 	[Fact]
 	public void ThePlayButtonResetsTheRunOnlyWhenTheMenuIsUp()
 	{
 		Lane<Playbutton>(0, 0);
-		float hD = Screen.height / 14f, px = Screen.width / 2, py = Screen.height * 0.65f;
+		float hD = Screen.height / 14f;
 		HeroEngine.jumpChe = HeroEngine.floatingChe = HeroEngine.startChe = true;
 		CameraMovement.moveCount = 5;
 		HeroCollission.gameOverCount = 1;
 		HeroEngine.floatingCount = 2;
-		ClickMenu(px - 0.9f * hD, py + 1.8f * hD);
+		ClickMenu(-0.9f * hD, 1.8f * hD);
 		Host.Frame();
 		Assert.True(HeroEngine.jumpChe);
 		HeroEngine.guiChe = true;
-		ClickMenu(px - 1.5f * hD, py + hD);
+		ClickMenu(-1.5f * hD, hD);
 		Host.Frame();
 		Assert.True(HeroEngine.jumpChe && HeroEngine.guiChe);
-		ClickMenu(px - 0.9f * hD, py + 1.8f * hD);
+		ClickMenu(-0.9f * hD, 1.8f * hD);
 		Host.Frame();
 		Assert.False(HeroEngine.jumpChe || HeroEngine.floatingChe || HeroEngine.startChe || HeroEngine.guiChe);
 		Assert.Equal(new float[] { 0, 0, 0 }, new float[] { CameraMovement.moveCount, HeroCollission.gameOverCount, HeroEngine.floatingCount });
