@@ -25,6 +25,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 	{
 		string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
 
+		// Destroy the banner of an earlier request before it is replaced.
+		if (this.bannerView != null)
+			this.bannerView.Destroy();
 		// Create a 320x50 banner at the top of the screen.
 		this.bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
 		// Register for ad events.

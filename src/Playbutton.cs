@@ -66,8 +66,8 @@ public class Playbutton : MonoBehaviour {
 	}
 	void Update()
 	{
-		// Stays true until a Unity ad is shown, so the Chartboost call below repeats every frame
-		// while it is set.
+		// With Unity ads on, stays true until a Unity ad is shown, so the Chartboost call below
+		// repeats every frame while it is set; with them off, it is cleared after one frame.
 		if(chartboostVisibleChe)
 		{
 			if(chartboostVisible)
@@ -94,6 +94,8 @@ public class Playbutton : MonoBehaviour {
 					chartboostVisibleChe = false;
 				}
 			}
+			else
+				chartboostVisibleChe = false;
 
 		}
 	}

@@ -27,10 +27,12 @@ public class AdsTests : IDisposable
 	public void TheDemoShowsATopBannerAndTheInterstitialOnceLoaded()
 	{
 		new GameObject("ads").AddComponent<GoogleMobileAdsDemoScript>();
+		Host.Frame();
 		string log = output.ToString();
 		Assert.Contains("Ad requested for YOUR_BANNER_AD_UNIT_ID: test devices SIMULATOR, 0123456789ABCDEF0123456789ABCDEF; keywords game; gender Male", log);
 		Assert.Contains("child-directed False; extras [color_bg, 9B30FF]", log);
 		Assert.Contains("Banner YOUR_BANNER_AD_UNIT_ID 320x50 at Top shown", log);
+		Assert.Contains("Banner YOUR_BANNER_AD_UNIT_ID destroyed", log);
 		Assert.Contains("Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID shown\nHandleInterstitialOpened event received\nHandleInterstitialClosing event received\nHandleInterstitialClosed event received", log.Replace("\r", ""));
 	}
 
@@ -59,6 +61,17 @@ public class AdsTests : IDisposable
 		Host.Frame();
 		Assert.Contains("Unity ad shown", output.ToString());
 		Assert.Equal("LoadingScene", Application.loadedLevelName);
+		Assert.False(Playbutton.chartboostVisibleChe);
+	}
+
+	[Fact]
+	public void GameOverWithUnityAdsOffShowsChartboostOnce()
+	{
+		new GameObject("menu").AddComponent<Playbutton>();
+		Playbutton.chartboostVisibleChe = true;
+		Host.Frame();
+		Host.Frame();
+		Assert.Single(output.ToString().Split('\n'), line => line.Contains("Chartboost interstitial"));
 		Assert.False(Playbutton.chartboostVisibleChe);
 	}
 

@@ -68,6 +68,7 @@ namespace GoogleMobileAds
 
 		public void DestroyBannerView()
 		{
+			Debug.Log("Banner " + adUnitId + " destroyed");
 		}
 
 		public void DestroyInterstitial()
