@@ -9,7 +9,7 @@ public class TrainGenerate : MonoBehaviour {
 	public GameObject signalLight;
 	int gCount = 0;
 	int generateCount = 190;
-	int gCount2 = 20;
+	int gValue = 20;
 
 	void Awake()
 	{
@@ -23,7 +23,7 @@ public class TrainGenerate : MonoBehaviour {
 		if(hero.transform.position.z + 4f > transform.localPosition.z)
 		{
 			generateCount ++;
-			if(generateCount >= gCount2)
+			if(generateCount >= gValue)
 			{
 				generateCount = 0;
 				// Step sequence, 45 frames apart: signal, nothing, train, train, reset. Trains
@@ -40,10 +40,10 @@ public class TrainGenerate : MonoBehaviour {
 				if(gCount > 4)
 				{
 					gCount = 0;
-					gCount2 = 700;
+					gValue = 700;
 				}
 				else
-					gCount2 = 45;
+					gValue = 45;
 				if(gCount > 2)
 					Instantiate(train,new Vector3(-8f,transform.position.y + 0.2f,
 					                              transform.position.z),train.transform.rotation);
